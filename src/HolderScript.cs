@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class HolderScript : MonoBehaviour {
+	public int color;
+
+	void Attack()
+	{
+		Destroy(gameObject);
+	}
+}
