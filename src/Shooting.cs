@@ -7,7 +7,7 @@ public class Shooting : MonoBehaviour {
 	public int curColor = 0;
 	public float attackLength = 20f;
 
-	private List<DestroyObjects> objectsToDisabledList = new List<DestroyObjects>();
+	private HashSet<DestroyObjects> objectsToDisabledList = new HashSet<DestroyObjects>();
 	// Use this for initialization
 	void Start () 
 	{
@@ -25,8 +25,6 @@ public class Shooting : MonoBehaviour {
 			{
 				if(hit.transform.parent && hit.transform.parent.GetComponent<DestroyObjects>())
 				{
-					// Added on every frame the button is held, so the same parent can appear in
-					// the list many times.
 					objectsToDisabledList.Add(hit.transform.parent.GetComponent<DestroyObjects>());
 					hit.transform.parent.GetComponent<DestroyObjects>().Enable();
 				}
