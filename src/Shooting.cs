@@ -51,7 +51,7 @@ public class Shooting : MonoBehaviour {
 					// piece that was held in place.
 					hit.transform.GetComponent<destructioner>().RemoveConstraints();
 					hit.transform.GetComponent<Rigidbody>().
-						AddForceAtPosition(hit.point + Vector3.Normalize(hit.transform.position - thisTransform.position) * 7000.0f,
+						AddForceAtPosition(Vector3.Normalize(hit.transform.position - thisTransform.position) * 7000.0f,
 						                   hit.point);
 					
 					hit.transform.parent.GetComponent<DestroyObjects>().onHit(hit.point);
